@@ -17,6 +17,8 @@ namespace OUTLE_MAIL
 
             // Sign on first so SessionID is valid, and compose before setting any message field.
             oMAPISession.SignOn();
+            try
+            {
             eMail_Express.SessionID = oMAPISession.SessionID;
             eMail_Express.Compose();
             eMail_Express.MsgSubject = subject;
@@ -90,7 +92,11 @@ namespace OUTLE_MAIL
                 eMail_Express.Send(null);
 
                 System.Threading.Thread.Sleep(15);
+            }
+            finally
+            {
                 oMAPISession.SignOff();
+            }
             
             
         }

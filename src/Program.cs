@@ -32,8 +32,14 @@ namespace OUTLE_MAIL
                 root = new Location("");
                 location = new Location(root.Path, "Email");
 
-                // Arguments are positional: subject, to, attachments, body, cc, bcc. All six must
-                // be given, or indexing throws.
+                // Arguments are positional: subject, to, attachments, body, cc, bcc. Those left
+                // out are empty, so cc and bcc may be dropped.
+                if (args.Length < 6)
+                {
+                    string[] given = args;
+                    args = new string[] { "", "", "", "", "", "" };
+                    given.CopyTo(args, 0);
+                }
                 body = args[3];
                 subject = args[0];
                 email = args[1];
