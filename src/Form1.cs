@@ -25,8 +25,7 @@ namespace OUTLE_MAIL
 
             
             //This opcion let you to have several "To:" in the same email send.
-            string sToEmail = toEmail;
-            string[] sToEm = sToEmail.Split('*');
+            string[] sToEm = toEmail.Split('*');
             int i = 0;
             for (int k = 0; k < sToEm.Length; k++)
             {
@@ -43,8 +42,7 @@ namespace OUTLE_MAIL
             {
                 // Lists of two characters or fewer, such as "" or "*", add no recipients. BCC
                 // follows the same rule.
-                string cco = cc;
-                string[] ccs = cco.Split('*');
+                string[] ccs = cc.Split('*');
                 for (int k = 0; k < ccs.Length; k++)
                 {
                     eMail_Express.RecipIndex = i;
@@ -56,8 +54,7 @@ namespace OUTLE_MAIL
 
             if (bcc.Length > 2)
             {
-                string bcco = bcc;
-                string[] bccs = bcco.Split('*');
+                string[] bccs = bcc.Split('*');
                 for (int k = 0; k < bccs.Length; k++)
                 {
                     eMail_Express.RecipIndex = i;
@@ -72,10 +69,8 @@ namespace OUTLE_MAIL
                 eMail_Express.MsgNoteText = body;
                 
                 //This opcion let you to send several attachments in the same email.
-                string sAttachments;
-                sAttachments = attachments;
                 // "a.txt*b.pdf" gives two attachments. An empty string attaches nothing.
-                string[] Attach = sAttachments.Split('*');
+                string[] Attach = attachments.Split('*');
 
                 if (attachments != "")
                 {

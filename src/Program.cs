@@ -28,9 +28,7 @@ namespace OUTLE_MAIL
                 return;
             else
             {
-                Location root;
-                root = new Location("");
-                location = new Location(root.Path, "Email");
+                location = new Location(new Location("").Path, "Email");
 
                 // Arguments are positional: subject, to, attachments, body, cc, bcc. Those left
                 // out are empty, so cc and bcc may be dropped.
