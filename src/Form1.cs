@@ -25,15 +25,15 @@ namespace OUTLE_MAIL
 
             
             //This opcion let you to have several "To:" in the same email send.
-            string[] sToEm = toEmail.Split('*');
+            string[] toEmails = toEmail.Split('*');
             int i = 0;
-            for (int k = 0; k < sToEm.Length; k++)
+            for (int k = 0; k < toEmails.Length; k++)
             {
                     // i keeps counting across To, CC and BCC so each recipient gets its own slot.
                     // Restarting it would overwrite earlier recipients.
                     eMail_Express.RecipIndex = i;
                     eMail_Express.RecipType = 1;
-                    eMail_Express.RecipAddress = sToEm[k];                
+                    eMail_Express.RecipAddress = toEmails[k];                
                     i++;
             }
 
@@ -70,16 +70,16 @@ namespace OUTLE_MAIL
                 
                 //This opcion let you to send several attachments in the same email.
                 // "a.txt*b.pdf" gives two attachments. An empty string attaches nothing.
-                string[] Attach = attachments.Split('*');
+                string[] attachmentPaths = attachments.Split('*');
 
                 if (attachments != "")
                 {
                     // Attachments have their own index sequence, so numbering restarts at zero.
                     i = 0;
-                    for (int k = 0; k < Attach.Length; k++)
+                    for (int k = 0; k < attachmentPaths.Length; k++)
                     {
                         eMail_Express.AttachmentIndex = i;
-                        eMail_Express.AttachmentPathName = Attach[k];
+                        eMail_Express.AttachmentPathName = attachmentPaths[k];
                         i++;
                     }
                 }
